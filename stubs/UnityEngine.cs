@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what src/ calls, and the player's frame loop; nothing is rendered.
+// Stand-in for the Unity engine: what src/ calls and the player's frame loop; nothing is rendered.
 using System.Collections;
 
 namespace UnityEngine;
@@ -85,7 +85,7 @@ public static class GUI
 public class GameObject
 {
 	public Transform transform = new();
-	readonly List<Component> components = [];
+	internal readonly List<Component> components = [];
 
 	public T AddComponent<T>() where T : Component, new()
 	{
@@ -95,8 +95,6 @@ public class GameObject
 		Player.fresh.Add(component);
 		return component;
 	}
-
-	public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 }
 
 public class Transform
@@ -111,7 +109,7 @@ public class Component
 	public GameObject gameObject { get; internal set; }
 	public Transform transform => gameObject.transform;
 
-	public Component GetComponent(Type type) => gameObject.GetComponent(type);
+	public Component GetComponent(Type type) => gameObject.components.FirstOrDefault(type.IsInstanceOfType);
 }
 
 public class MonoBehaviour : Component
