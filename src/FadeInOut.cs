@@ -15,14 +15,16 @@ public class FadeInOut : MonoBehaviour
 		alpha = Mathf.Clamp01(alpha);
 		GUI.color = new Color(a: alpha, r: GUI.color.r, g: GUI.color.g, b: GUI.color.b);
 		GUI.depth = drawDepth;
-		// A new 2x2 texture is built on every call; the tint alpha from GUI.color sets how dark
-		// the overlay looks.
-		var blackTexture = new Texture2D(2, 2);
-		blackTexture.SetPixel(0, 0, Color.black);
-		blackTexture.SetPixel(1, 0, Color.black);
-		blackTexture.SetPixel(0, 1, Color.black);
-		blackTexture.SetPixel(1, 1, Color.black);
-		blackTexture.Apply();
+		// The tint alpha from GUI.color sets how dark the overlay looks.
+		if (blackTexture == null)
+		{
+			blackTexture = new Texture2D(2, 2);
+			blackTexture.SetPixel(0, 0, Color.black);
+			blackTexture.SetPixel(1, 0, Color.black);
+			blackTexture.SetPixel(0, 1, Color.black);
+			blackTexture.SetPixel(1, 1, Color.black);
+			blackTexture.Apply();
+		}
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), blackTexture);
 	}
 
@@ -59,4 +61,6 @@ public class FadeInOut : MonoBehaviour
 	private float alpha;
 
 	private int fadeDir;
+
+	private Texture2D blackTexture;
 }

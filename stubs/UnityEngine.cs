@@ -78,8 +78,9 @@ public static class GUI
 {
 	public static Color color = new(1, 1, 1, 1);
 	public static int depth;
+	public static Texture2D drawn;
 
-	public static void DrawTexture(Rect position, Texture2D image) { }
+	public static void DrawTexture(Rect position, Texture2D image) => drawn = image;
 }
 
 public class GameObject

@@ -15,7 +15,9 @@ public class ScriptTests
 		var fade = new GameObject().AddComponent<FadeInOut>();
 		Play(10);
 		Assert.Equal(0.7f, GUI.color.a, 3);
+		var overlay = GUI.drawn;
 		Play(30);
+		Assert.Same(overlay, GUI.drawn);
 		Assert.Equal(0f, GUI.color.a);
 		fade.fadeOut();
 		Play(40);
