@@ -18,6 +18,7 @@ public class FlickeringLight : MonoBehaviour
 			bgColor.b = UnityEngine.Random.value;
 			bgColor.a = 1.0f;
 			var t = 0f;
+			var start = Time.time;
 			var currentColor = Camera.main.backgroundColor;
 			// Lerp clamps t at 1, so the blend completes after one second and the remaining four
 			// hold the colour.
@@ -25,7 +26,7 @@ public class FlickeringLight : MonoBehaviour
 			{
 				Camera.main.backgroundColor = Color.Lerp(currentColor, bgColor, t);
 				yield return new WaitForSeconds(0.03f);
-				t += Time.deltaTime;
+				t = Time.time - start;
 			}
 		}
 	}

@@ -33,6 +33,7 @@ public static class Mathf
 public static class Time
 {
 	public static float deltaTime { get; internal set; }
+	public static float time { get; internal set; }
 }
 
 public static class Random
@@ -133,11 +134,10 @@ public static class Player
 {
 	internal static List<Component> components = [], fresh = [];
 	internal static List<(IEnumerator routine, float until)> routines = [];
-	static float time;
 
 	public static void Frame(float deltaTime, params string[] buttons)
 	{
-		time += Time.deltaTime = deltaTime;
+		Time.time += Time.deltaTime = deltaTime;
 		Input.buttons = buttons;
 		foreach (var component in fresh.ToArray())
 		{
@@ -145,7 +145,7 @@ public static class Player
 			Call(component, "Start");
 		}
 		foreach (var component in components.ToArray()) Call(component, "Update");
-		foreach (var waiting in routines.Where(waiting => waiting.until <= time).ToArray())
+		foreach (var waiting in routines.Where(waiting => waiting.until <= Time.time).ToArray())
 		{
 			routines.Remove(waiting);
 			Resume(waiting.routine);
@@ -158,6 +158,6 @@ public static class Player
 
 	internal static void Resume(IEnumerator routine)
 	{
-		if (routine.MoveNext()) routines.Add((routine, time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
+		if (routine.MoveNext()) routines.Add((routine, Time.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
 	}
 }
