@@ -6,13 +6,16 @@ using UnityEngine;
 public class FadeInOut : MonoBehaviour
 {
 	/// <summary>
-	/// Runs every GUI event, so alpha also advances on non-repaint events; clamping keeps it in
+	/// Runs every GUI event, but alpha advances on repaint events alone; clamping keeps it in
 	/// 0..1 once fully faded.
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		alpha += fadeDir * fadeSpeed * Time.deltaTime;
-		alpha = Mathf.Clamp01(alpha);
+		if (Event.current.type == EventType.Repaint)
+		{
+			alpha += fadeDir * fadeSpeed * Time.deltaTime;
+			alpha = Mathf.Clamp01(alpha);
+		}
 		GUI.color = new Color(a: alpha, r: GUI.color.r, g: GUI.color.g, b: GUI.color.b);
 		GUI.depth = drawDepth;
 		// The tint alpha from GUI.color sets how dark the overlay looks.

@@ -66,6 +66,14 @@ public static class Application
 	}
 }
 
+public enum EventType { Repaint }
+
+public class Event
+{
+	public static Event current = new();
+	public EventType type;
+}
+
 public class Texture2D
 {
 	public Texture2D(int width, int height) { }
