@@ -16,7 +16,7 @@ public class FadeInOut : MonoBehaviour
 			alpha += fadeDir * fadeSpeed * Time.deltaTime;
 			alpha = Mathf.Clamp01(alpha);
 		}
-		GUI.color = new Color(a: alpha, r: GUI.color.r, g: GUI.color.g, b: GUI.color.b);
+		GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
 		GUI.depth = drawDepth;
 		// The tint alpha from GUI.color sets how dark the overlay looks.
 		if (blackTexture == null)
