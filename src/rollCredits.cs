@@ -31,8 +31,7 @@ public class rollCredits : MonoBehaviour
 		transform.Translate(Vector3.up * Time.deltaTime * 0.1f);
 		// Escape skips the height check; otherwise the menu loads only once the text climbs above
 		// y = 3.
-		if (!Input.GetButtonDown("Escape"))
-			if (gameObject.transform.position.y <= 3) return;
+		if (!Input.GetButtonDown("Escape") && gameObject.transform.position.y <= 3) return;
 		Application.LoadLevel("MainMenu");
 	}
 
